@@ -87,7 +87,7 @@ public class Player : MonoBehaviour
     {
     }
 
-    void restartGamePlay()
+    protected void restartGamePlay()
     {
         // A scene named "GamePlay" must be in the build.
         Application.LoadLevel("GamePlay");

@@ -28,11 +28,11 @@ public class SpawnManager : MonoBehaviour {
 
     public void saveEnemyTransform(EnemyBO enemy)
     {
+        tempEnemyObject = new EnemyBO();
         tempEnemyObject.enemyName = enemy.enemyName;
         tempEnemyObject.enemyPosition = enemy.enemyPosition;
         tempEnemyObject.enemyRotation = enemy.enemyRotation;
-        // Every call enqueues the same tempEnemyObject, so all queued entries share the fields of
-        // the most recent call.
+        // Each call enqueues its own copy, so every entry keeps its own position and rotation.
         enemySpawnPool.Enqueue(tempEnemyObject);
         // Each saved enemy schedules one check after enemySpawnInterval seconds, and each check
         // spawns at most one queued entry.

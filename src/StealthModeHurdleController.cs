@@ -5,9 +5,9 @@
 
 		private void OnTriggerStay(Collider obj)
 		{
-			// Runs every frame while touching; the parent check makes the reparent happen once,
-			// only while the player root is still unparented.
-			if(obj.tag.Equals("ShiftHurdle") && (Variables.canPlayerBecomeChild && !transform.root.transform.parent))
+			// Runs every frame while touching; the root check makes the reparent happen once,
+			// only while the player's root is still the root.
+			if(obj.tag.Equals("ShiftHurdle") && (Variables.canPlayerBecomeChild && transform.root.CompareTag("Player")))
 			{
 				// If colliding with a hurdle for player shift, shift player inside of hurdle
 				transform.root.transform.parent = obj.transform;
