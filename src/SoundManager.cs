@@ -13,7 +13,7 @@ public class SoundManager : SingeltonBase<SoundManager>
     }
 
     /// <summary>
-    /// Plays Resources/Sounds/ named after the state once on the effects source.
+    /// Plays the state's clip from Resources/Sounds once on the effects source.
     /// </summary>
     public void PlaySound(GameManager.SoundState state)
     {
