@@ -71,7 +71,7 @@ public class Player : MonoBehaviour
         // Converts input to world space so pushing forward moves along the character's current
         // facing.
         moveDirection = transform.TransformDirection(moveDirection);
-        moveDirection *= moveSpeed;
+        moveDirection *= y < 0 ? -moveSpeedBackward : moveSpeedForward;
         // Gravity is not accumulated. At 60 fps this gives about 3.3 units/s downward, or about
         // 0.056 units per frame after the multiply below.
         moveDirection.y -= Gravity * Time.deltaTime;
