@@ -70,10 +70,10 @@ public class PlayerEffectsController : MonoBehaviour
     private void HitSound()
     {
         // Needs an object tagged Player; its name picks the sound.
-        Transform transform = GameObject.FindGameObjectWithTag("Player").transform;
+        Transform playerTransform = GameObject.FindGameObjectWithTag("Player").transform;
 
         // Names containing "Cheif" or "Pink" get the female hit sound, all others the male one.
-        if (transform.name.Contains("Cheif") || transform.name.Contains("Pink"))
+        if (playerTransform.name.Contains("Cheif") || playerTransform.name.Contains("Pink"))
         {
             SingeltonBase<GameManager>.Instance.ChangeState(GameManager.SoundState.GETHITFEMALE);
         }
