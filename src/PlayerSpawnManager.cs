@@ -21,22 +21,21 @@ public class PlayerSpawnManager : MonoBehaviour {
     /// </summary>
     public void SpawnPlayer()
     {
-        GameObject player_Ch_;
         if (UserPrefs.playerID == 0)
         {
-            player_Ch_ = Instantiate(player[0], Vector3.zero, Quaternion.identity);
+            Instantiate(player[0], Vector3.zero, Quaternion.identity);
         }
         else if (UserPrefs.playerID==1)
         {
-            player_Ch_ = Instantiate(player[1], Vector3.zero, Quaternion.identity);
+            Instantiate(player[1], Vector3.zero, Quaternion.identity);
         }
         else if (UserPrefs.playerID==2)
         {
-            player_Ch_ = Instantiate(player[2], Vector3.zero, Quaternion.identity);
+            Instantiate(player[2], Vector3.zero, Quaternion.identity);
         }
         else
         {
-            player_Ch_ = Instantiate(player[3], Vector3.zero, Quaternion.identity);
+            Instantiate(player[3], Vector3.zero, Quaternion.identity);
         }
     }
 
