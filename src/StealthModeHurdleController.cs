@@ -10,7 +10,7 @@
 			if(obj.tag.Equals("ShiftHurdle") && (Variables.canPlayerBecomeChild && transform.root.CompareTag("Player")))
 			{
 				// If colliding with a hurdle for player shift, shift player inside of hurdle
-				transform.root.transform.parent = obj.transform;
+				transform.root.parent = obj.transform;
 			}
 		}
 	}

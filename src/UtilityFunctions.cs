@@ -32,8 +32,7 @@ public class UtilityFunctions : MonoBehaviour {
 	public static float scale(float OldMin, float OldMax, float NewMin, float NewMax,float OldValue){
 		float OldRange = (OldMax - OldMin);  
 		float NewRange = (NewMax - NewMin);  
-		float NewValue = (((OldValue - OldMin) * NewRange) / OldRange) + NewMin;
-		return(NewValue);  
+		return (((OldValue - OldMin) * NewRange) / OldRange) + NewMin;
 	}
 
 	public static void lookAtTarget(Transform obj, Transform target, float rotateSpeed){
