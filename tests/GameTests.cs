@@ -10,9 +10,9 @@ using Xunit;
 public class PersistentManager : SingeltonBase<PersistentManager> { }
 public class ScenePanel : SingletonForScripts<ScenePanel> { }
 
-public class JobTests
+public class GameTests
 {
-    public JobTests()
+    public GameTests()
     {
         Application.LoadLevel("Test");
     }
